@@ -198,7 +198,7 @@ namespace MBoxToPST
                     int index = dataGridView1.Rows.Count;
                     dataGridView1.Rows.Add();
                     dataGridView1.Rows[index].Cells[1].Value = (text);
-                    dataGridView1.Rows[index].Cells[0].Value = (1);
+                    dataGridView1.Rows[index].Cells[0].Value = (true);
                 }
                 else
                 {
