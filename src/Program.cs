@@ -6,7 +6,7 @@ namespace MBoxToPST
 {
     public static class Program
     {
-        // Set by BrowseForm when Continue hands the picked mailboxes on.
+        // Set by BrowseForm: the mode and path picked, and on Continue the mailboxes handed on.
         public static bool isFolderType = false;
         public static string FolderPATH = String.Empty;
         public static bool isThunderbird = false;

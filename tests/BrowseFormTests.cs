@@ -169,7 +169,7 @@ namespace MBoxToPST.Tests
         }
 
         [Fact]
-        public void ThunderbirdManually_StripsTrailingSlashAndKeepsNamesWithNoDot()
+        public void ThunderbirdManually_StripsTrailingSlashKeepsNamesWithNoDotAndSkipsEmptyPath()
         {
             string dir = MakeFiles("profile", "Inbox", "Inbox.msf", "Mail/Trash", "a.mbox");
             BrowseForm form = new BrowseForm(new MainForm());
@@ -180,6 +180,11 @@ namespace MBoxToPST.Tests
 
             Assert.Equal(new[] { Path.Combine(dir, "Inbox"), Path.Combine(dir, "Mail", "Trash") }, Rows(form));
             Assert.Equal(dir, Program.FolderPATH);
+
+            BrowseForm cancelled = new BrowseForm(new MainForm());
+            using (Answer(open => { }))
+                Call(cancelled, "rdManually_Click", null, null);
+            Assert.Null(Member(cancelled, "THMain"));
         }
     }
 }
