@@ -61,6 +61,7 @@ namespace MBoxToPST
                     {
                         arrMBoxTemp.Clear();
                         DialogResult dr = folderBrowserDialog1.ShowDialog();
+                        if (dr == System.Windows.Forms.DialogResult.Cancel) return;
                         CrawlFolder = folderBrowserDialog1.SelectedPath;
 
                         TypeFile = "MboxFolder";
@@ -85,13 +86,14 @@ namespace MBoxToPST
                 try
                 {
                     THMain.Abort();
+                    THMain.Join();
                 }
                 catch { }
 
 
                 // Each scan runs on a new thread so the dialog stays responsive. Any earlier scan
-                // is aborted first so two walks never fill the grid and arrMBoxTemp at the same
-                // time. The Abort is wrapped because THMain is null before the first scan.
+                // is aborted and waited for first so two walks never fill the grid and arrMBoxTemp
+                // at the same time. The Abort is wrapped because THMain is null before the first scan.
                 THMain = new Thread(FillGrid);
                 THMain.Start();
 
@@ -123,6 +125,7 @@ namespace MBoxToPST
                     try
                     {
                         THMain.Abort();
+                        THMain.Join();
                     }
                     catch { }
 
@@ -143,9 +146,9 @@ namespace MBoxToPST
                 DialogResult dr = folderBrowserDialog1.ShowDialog();
                 string FolderPATHm = folderBrowserDialog1.SelectedPath;
 
-                // Returns without scanning when the dialog gives back an empty path, which is what
-                // a cancelled dialog leaves here.
-                if (FolderPATHm.Trim() == string.Empty) return;
+                // Returns without scanning when the dialog is cancelled, as the path it gives back
+                // then may be an earlier pick, or when it gives back an empty path.
+                if (dr == System.Windows.Forms.DialogResult.Cancel || FolderPATHm.Trim() == string.Empty) return;
 
                 string value = FolderPATHm;
                 // Strips one trailing "/" before the path is stored and scanned.
@@ -160,6 +163,7 @@ namespace MBoxToPST
                 try
                 {
                     THMain.Abort();
+                    THMain.Join();
                 }
                 catch { }
 
@@ -426,6 +430,17 @@ namespace MBoxToPST
         private void BrowseForm_Load(object sender, EventArgs e)
         {
 
+        }
+
+        // A scan still running when the form closes would go on calling Invoke on it.
+        private void BrowseForm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            try
+            {
+                THMain.Abort();
+                THMain.Join();
+            }
+            catch { }
         }
 
         /// <summary>

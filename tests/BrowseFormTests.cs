@@ -9,8 +9,8 @@ using Xunit;
 namespace MBoxToPST.Tests
 {
     // The forms keep their handlers and controls private, so the tests reach them by the names
-    // the designer wires. A modal picker would wait for a person: Answer closes each modal window
-    // that opens, as Cancel would, after handing it to the test, so a picker leaves the path set before it.
+    // the designer wires. A modal picker would wait for a person: Answer hands each modal window
+    // that opens to the test, which may set its DialogResult, then closes it. A picker keeps the path set before it.
     public class BrowseFormTests : IDisposable
     {
         readonly string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
@@ -135,13 +135,34 @@ namespace MBoxToPST.Tests
             BrowseForm form = new BrowseForm(new MainForm());
             ((FolderBrowserDialog)Member(form, "folderBrowserDialog1")).SelectedPath = dir;
 
-            using (Answer(open => { }))
+            using (Answer(open => open.DialogResult = DialogResult.OK))
                 Call(form, "rdFolder_Click", null, null);
 
             Assert.Equal(new[] { Path.Combine(dir, "a.mbox"), Path.Combine(dir, "sub", "B.MBOX") }, Rows(form));
             Assert.StartsWith(dir, ((TextBox)Member(form, "lblMess")).Text);
             Assert.True(((Button)Member(form, "btnContinue")).Enabled);
             Assert.True(Program.isFolderType);
+
+            ((FolderBrowserDialog)Member(form, "folderBrowserDialog1")).SelectedPath = MakeFiles("other", "x.mbox");
+            using (Answer(open => open.DialogResult = DialogResult.Cancel))
+                Call(form, "rdFolder_Click", null, null);
+            Assert.Equal(new[] { Path.Combine(dir, "a.mbox"), Path.Combine(dir, "sub", "B.MBOX") }, Rows(form));
+        }
+
+        [Fact]
+        public void FolderMode_ClosingTheFormDuringAScanStopsIt()
+        {
+            string dir = MakeFiles("mail", "a.mbox");
+            BrowseForm form = new BrowseForm(new MainForm());
+            form.Show();
+            ((FolderBrowserDialog)Member(form, "folderBrowserDialog1")).SelectedPath = dir;
+            using (Answer(open => open.DialogResult = DialogResult.OK))
+                Call(form, "rdFolder_Click", null, null);
+            Thread scan = (Thread)Member(form, "THMain");
+
+            Assert.True(scan.IsAlive);
+            form.Close();
+            Assert.False(scan.IsAlive);
         }
 
         [Fact]
@@ -175,7 +196,7 @@ namespace MBoxToPST.Tests
             BrowseForm form = new BrowseForm(new MainForm());
             ((FolderBrowserDialog)Member(form, "folderBrowserDialog1")).SelectedPath = dir + "/";
 
-            using (Answer(open => { }))
+            using (Answer(open => open.DialogResult = DialogResult.OK))
                 Call(form, "rdManually_Click", null, null);
 
             Assert.Equal(new[] { Path.Combine(dir, "Inbox"), Path.Combine(dir, "Mail", "Trash") }, Rows(form));
