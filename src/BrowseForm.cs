@@ -109,13 +109,11 @@ namespace MBoxToPST
                 {
                     this.arrMBoxTemp.Clear();
 
-                    string uname = Environment.UserName;
                     // Builds the per-user roaming profile path from the login name. This assumes
                     // the profile lives under C:\Users.
-                    Pathx = @"C:\Users\" + uname + "\\AppData\\Roaming\\Thunderbird\\Profiles";
-                    string FolderPATH = Pathx;
-                    Program.FolderPATH =FolderPATH;
-                    CrawlFolder = FolderPATH;
+                    Pathx = @"C:\Users\" + Environment.UserName + "\\AppData\\Roaming\\Thunderbird\\Profiles";
+                    Program.FolderPATH = Pathx;
+                    CrawlFolder = Pathx;
 
 
 
