@@ -267,7 +267,7 @@ namespace MBoxToPST
             // If these threads are different, it returns true.
             if (this.btnContinue.InvokeRequired)
             {
-                EnableButton d = new EnableButton(SetDisabledButton);
+                DisabledButton d = new DisabledButton(SetDisabledButton);
                 this.Invoke(d, new object[] { });
             }
             else
