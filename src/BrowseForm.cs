@@ -11,7 +11,7 @@ namespace MBoxToPST
     {
         Thread THMain = null;
         ArrayList arrMBoxTemp = new ArrayList();
-        string Pathx = String.Empty;
+        string DefaultProfilesPath = String.Empty;
         string CrawlFolder = String.Empty;
         string[] FileName_local;
         string TypeFile = string.Empty;
@@ -111,9 +111,9 @@ namespace MBoxToPST
 
                     // Builds the per-user roaming profile path from the login name. This assumes
                     // the profile lives under C:\Users.
-                    Pathx = @"C:\Users\" + Environment.UserName + "\\AppData\\Roaming\\Thunderbird\\Profiles";
-                    Program.FolderPATH = Pathx;
-                    CrawlFolder = Pathx;
+                    DefaultProfilesPath = @"C:\Users\" + Environment.UserName + "\\AppData\\Roaming\\Thunderbird\\Profiles";
+                    Program.FolderPATH = DefaultProfilesPath;
+                    CrawlFolder = DefaultProfilesPath;
 
 
 
@@ -131,7 +131,7 @@ namespace MBoxToPST
                     THMain.Start();
                 }
                 catch { MessageBox.Show("Unable to find the default thunderbird at this location"
-                                + Environment.NewLine + Pathx + Environment.NewLine + 
+                                + Environment.NewLine + DefaultProfilesPath + Environment.NewLine + 
                                 "Please Load Thunderbird Location Manually"); }
             }
             catch { }
@@ -302,7 +302,7 @@ namespace MBoxToPST
             {
                 if (arrMBoxTemp.Count == 0)
                     MessageBox.Show("Unable to load default thunderbird at this location"
-                                + Environment.NewLine + Pathx + Environment.NewLine +
+                                + Environment.NewLine + DefaultProfilesPath + Environment.NewLine +
                                 "Please use Load Thunderbird Location Manually option to load thunderbird");
             }
         }
